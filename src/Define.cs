@@ -171,6 +171,8 @@ namespace JalvoRia.VBReport
     /// </summary>
     public enum BorderStyle
     {
+        /// <summary>設定しない</summary>
+        設定しない = -1,
         /// <summary>なし</summary>
         None = 0x00000000,
         /// <summary>細</summary>

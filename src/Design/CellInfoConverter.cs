@@ -147,4 +147,73 @@ namespace JalvoRia.VBReport.Design
             get { return myPropertyDisplayName; }
         }
     }
+
+    /// <summary>
+    /// PropertyDisplayName 属性の名称をグリッドに表示するプロパティ記述子です。
+    /// </summary>
+    class PropertyDisplayPropertyDescriptor : PropertyDescriptor
+    {
+        private PropertyDescriptor basePropertyDescriptor;
+
+        public PropertyDisplayPropertyDescriptor(PropertyDescriptor pd)
+            : base(pd)
+        {
+            basePropertyDescriptor = pd;
+        }
+
+        public override string DisplayName
+        {
+            get
+            {
+                PropertyDisplayNameAttribute attr = (PropertyDisplayNameAttribute)
+                    basePropertyDescriptor.Attributes[typeof(PropertyDisplayNameAttribute)];
+                return attr != null ? attr.PropertyDisplayName : basePropertyDescriptor.DisplayName;
+            }
+        }
+
+        public override TypeConverter Converter
+        {
+            get { return basePropertyDescriptor.Converter; }
+        }
+
+        public override Type ComponentType
+        {
+            get { return basePropertyDescriptor.ComponentType; }
+        }
+
+        public override Type PropertyType
+        {
+            get { return basePropertyDescriptor.PropertyType; }
+        }
+
+        public override bool IsReadOnly
+        {
+            get { return basePropertyDescriptor.IsReadOnly; }
+        }
+
+        public override bool CanResetValue(object component)
+        {
+            return basePropertyDescriptor.CanResetValue(component);
+        }
+
+        public override object GetValue(object component)
+        {
+            return basePropertyDescriptor.GetValue(component);
+        }
+
+        public override void ResetValue(object component)
+        {
+            basePropertyDescriptor.ResetValue(component);
+        }
+
+        public override void SetValue(object component, object value)
+        {
+            basePropertyDescriptor.SetValue(component, value);
+        }
+
+        public override bool ShouldSerializeValue(object component)
+        {
+            return basePropertyDescriptor.ShouldSerializeValue(component);
+        }
+    }
 }
