@@ -29,6 +29,7 @@ namespace JalvoRia.VBReport {
 		public void Dispose() {
 			if(fileStream!=null) {
 				fileStream.Dispose();
+				fileStream = null;
 			}
 			if(temporaryFileName.Length>0) {
 				for(int i=0;i<3;i++) {
@@ -91,7 +92,7 @@ namespace JalvoRia.VBReport {
 		/// </summary>
 		public bool Close() {
 			if(buffer!=null && buffer.Length>0&&bufferPos>0) {
-				Write(buffer,bufferPos);
+				if(!Write(buffer,bufferPos)) return false;
 				buffer = null;
 				bufferPos = 0;
 			}
@@ -108,7 +109,7 @@ namespace JalvoRia.VBReport {
 		public bool Read(byte[] data, int len) {
 			if(fileStream==null) return false;
 			try {
-				fileStream.Read(data,0,len);
+				if(fileStream.Read(data,0,len)<len) return false;
 			} catch { 
 				return false;
 			}

@@ -15,6 +15,7 @@ namespace JalvoRia.VBReport.Tests
             cell.RepeatInfo.RepeatTimes = 5;
             cell.LineLeft.BorderStyle = BorderStyle.Double;
             cell.FontInfo.Apply = true;
+            cell.FontInfo.FontStyle = FontStyle.Bold;
 
             var copy = (CellInfo)cell.Clone();
             Assert.Equal("c1", copy.ID);
@@ -25,6 +26,7 @@ namespace JalvoRia.VBReport.Tests
             Assert.Equal(5, copy.RepeatInfo.RepeatTimes);
             Assert.Equal(BorderStyle.Double, copy.LineLeft.BorderStyle);
             Assert.True(copy.FontInfo.Apply);
+            Assert.Equal(FontStyle.Bold, copy.FontInfo.FontStyle);
 
             copy.CellPosition.EndColumnIndex = 0;
             copy.CellValue.Comment = "";

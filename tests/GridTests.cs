@@ -93,6 +93,7 @@ namespace JalvoRia.VBReport.Tests
             Child("FontInfo", "Apply").SetValue(cell.FontInfo, true);
             Assert.True(cell.FontInfo.Apply);
             Assert.Equal(cell.FontInfo.Font.Name, Summary("FontInfo"));
+            Assert.Equal("", props["FontInfo"].Converter.ConvertToString(new FontInfo { Apply = true }));
 
             Child("CellValue", "DisplayMember").SetValue(cell.CellValue, "T.F");
             Assert.Equal("T.F", Summary("CellValue"));

@@ -21,6 +21,8 @@ namespace JalvoRia.VBReport.Tests
             var head = new byte[3];
             Assert.True(tmp.Read(head, 3));
             Assert.Equal(new byte[] { 1, 2, 3 }, head);
+            tmp.Seek(1, SeekOrigin.Begin);
+            Assert.False(tmp.Read(new byte[3], 3));
 
             byte[] block = Enumerable.Range(0, 40000).Select(i => (byte)(i % 251)).ToArray();
             Assert.True(tmp.BlockWrite(block, block.Length));
@@ -30,6 +32,8 @@ namespace JalvoRia.VBReport.Tests
 
             tmp.Dispose();
             Assert.False(File.Exists(name));
+            Assert.Equal(-1, tmp.Position);
+            Assert.Equal(-1, tmp.Seek(0, SeekOrigin.Begin));
         }
 
         [Fact]
@@ -37,7 +41,9 @@ namespace JalvoRia.VBReport.Tests
         {
             var tmp = new TemporaryFile();
             Assert.False(tmp.Write(new byte[1], 1));
+            Assert.True(tmp.Create(false));
             Assert.True(tmp.Create(true));
+            Assert.Equal(-1, tmp.Position);
             Assert.NotEqual("", tmp.GetFileName());
             Assert.False(File.Exists(tmp.GetFileName()));
 

@@ -21,7 +21,7 @@ namespace JalvoRia.VBReport.Design {
 
 		[Description("罫線の色を設定します。")]
 		[PropertyDisplayName("罫線の色")]
-		[DefaultValue(typeof(System.Drawing.Color), "White")]
+		[DefaultValue(typeof(System.Drawing.Color), "")]
 		public System.Drawing.Color BorderColor { get { return borderColor; } set { borderColor = value; } }
 
 		[Description("罫線の色(定数)を設定します。")]

@@ -395,8 +395,10 @@ namespace JalvoRia.VBReport.Design
             cln.RepeatInfo.Comment = this.RepeatInfo.Comment;
             cln.format = this.format;
             // Font is a reference type, so both instances point to the same Font object. Assigning
-            // it also re-derives the clone's FontStyle from the font's flags.
+            // it re-derives the clone's FontStyle from the font's flags, so the style is copied after it.
             cln.fontInfo.Font = this.fontInfo.Font;
+            cln.fontInfo.FontStyle = this.fontInfo.FontStyle;
+            cln.fontInfo.FontULine = this.fontInfo.FontULine;
             cln.fontInfo.Apply = this.fontInfo.Apply;
             cln.boxInfo.BoxType = this.boxInfo.BoxType;
             cln.boxInfo.BorderStyle = this.boxInfo.BorderStyle;

@@ -93,13 +93,12 @@ namespace JalvoRia.VBReport.Design
 
         public override string ToString()
         {
-            // The property grid shows this text. It stays empty until Apply is set, so an
-            // unapplied font shows no summary.
-            if (!apply)
+            // The property grid shows this text. It stays empty until Apply is set and a font is
+            // assigned, so an unapplied font shows no summary.
+            if (!apply || cellFont == null)
             {
                 return string.Empty;
             }
-            // This reads cellFont, so the Font property must have been set before Apply is true.
             return cellFont.Name.ToString();
         }
     }

@@ -39,7 +39,7 @@ namespace JalvoRia.VBReport.Design
         [
             Description("セルの前景色を設定します。\nxls 形式では使用しません。\n「セルの前景色(定数)」の設定値が優先されます。"),
             PropertyDisplayName("セルの前景色"),
-            DefaultValue(typeof(Color), "White"),
+            DefaultValue(typeof(Color), ""),
         ]
         public Color ForeColor
         {
@@ -53,7 +53,7 @@ namespace JalvoRia.VBReport.Design
         [
             Description("セルの背景色を設定します。\nxls 形式では使用しません。\n「セルの背景色(定数)」の設定値が優先されます。"),
             PropertyDisplayName("セルの背景色"),
-            DefaultValue(typeof(Color), "White"),
+            DefaultValue(typeof(Color), ""),
         ]
         public Color BackColor
         {
