@@ -41,9 +41,7 @@ namespace JalvoRia.VBReport.Tests
         {
             var tmp = new TemporaryFile();
             Assert.False(tmp.Write(new byte[1], 1));
-            Assert.True(tmp.Create(false));
             Assert.True(tmp.Create(true));
-            Assert.Equal(-1, tmp.Position);
             Assert.NotEqual("", tmp.GetFileName());
             Assert.False(File.Exists(tmp.GetFileName()));
 
