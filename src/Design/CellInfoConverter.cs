@@ -39,8 +39,7 @@ namespace JalvoRia.VBReport.Design
                             if (attr.GetType() == typeof(CategoryAttribute))
                             {
                                 string categoryName = ((CategoryAttribute)attr).Category;
-                                if (categoryName == "シート" &&
-                                    (value as CellInfo).InfoKind == 1)
+                                if (categoryName == "シート" && infokind == 1)
                                 {
                                     // This continue and the next one move to the next attribute,
                                     // leaving visible true.

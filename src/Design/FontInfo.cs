@@ -99,7 +99,7 @@ namespace JalvoRia.VBReport.Design
             {
                 return string.Empty;
             }
-            return cellFont.Name.ToString();
+            return cellFont.Name;
         }
     }
 }
