@@ -15,13 +15,13 @@ namespace JalvoRia.VBReport.Design
         {
             // true skips this converter when reading descriptors, so the call does not recurse
             // back into GetProperties.
-            PropertyDescriptorCollection col1 = TypeDescriptor.GetProperties(
+            PropertyDescriptorCollection allProperties = TypeDescriptor.GetProperties(
                 value, attributes, true);
 
-            PropertyDescriptorCollection col2 = new PropertyDescriptorCollection(
+            PropertyDescriptorCollection visibleProperties = new PropertyDescriptorCollection(
                 new PropertyDescriptor[0]);
 
-            foreach (PropertyDescriptor prop in col1)
+            foreach (PropertyDescriptor prop in allProperties)
             {
                 bool visible = true;
                 // A value that is not a CellInfo makes the as-cast null and throws
@@ -108,11 +108,11 @@ namespace JalvoRia.VBReport.Design
                 {
                     // The wrapper applies the PropertyDisplayName attribute, so the grid shows the
                     // Japanese names instead of the member names.
-                    col2.Add(new PropertyDisplayPropertyDescriptor(prop));
+                    visibleProperties.Add(new PropertyDisplayPropertyDescriptor(prop));
                 }
 
             }
-            return col2;
+            return visibleProperties;
         }
 
         public override bool GetPropertiesSupported(
