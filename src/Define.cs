@@ -38,10 +38,7 @@ namespace JalvoRia.VBReport
         /// <summary>削除できません。</summary>
         Delete = 24,
 
-        /// <summary>
-        /// These three codes keep their explicit numbers with no summary text. Every member here
-        /// has a fixed value, so inserting members never shifts the existing codes.
-        /// </summary>
+        // Every member here has a fixed value, so inserting members never shifts the existing codes.
         Length = 31,
         Locate = 32,
         Attr = 33,
@@ -63,10 +60,8 @@ namespace JalvoRia.VBReport
 
         /// <summary>内部エラー</summary>
         Internal = 50,
-        /// <summary>
-        /// Codes are grouped by hundreds. 1–50 cover basic operations, 200s cover Excel and
-        /// display, 300s cover file creation, 400s cover the environment and 500s cover the viewer.
-        /// </summary>
+        // Codes are grouped by hundreds. 1–50 cover basic operations, 200s cover Excel and
+        // display, 300s cover file creation, 400s cover the environment and 500s cover the viewer.
         Function = 100,
 
         /// <summary>同じブックを複数回オープンすることはできません。</summary>
@@ -130,17 +125,12 @@ namespace JalvoRia.VBReport
         InvalidFileName = 402,
         /// <summary>埋め込まれたファイルの処理でエラーが発生しました。</summary>
         EmbedFile = 403,
-        /// <summary>
-        /// Gaps in the numbering, such as 201 and 206–212, are unassigned. Keep new codes out of
-        /// them unless the meaning is known.
-        /// </summary>
+        // Gaps in the numbering, such as 201 and 206–212, are unassigned. Keep new codes out of
+        // them unless the meaning is known.
         UseExcel = 404,
 
         /// <summary>帳票事前定義ビューワーでエラーが発生しました。</summary>
         Document = 500,
-        /// <summary>
-        /// This code has no summary, and its number sits in the 500 viewer group.
-        /// </summary>
         Reporting = 501,
     };
 
@@ -208,9 +198,6 @@ namespace JalvoRia.VBReport
     /// </summary>
     public enum BoxType
     {
-        /// <summary>
-        /// Box and Ltc have no summaries. Over, Under, Left and Right name a single side.
-        /// </summary>
         Box = 0,
         Ltc = 1,
         /// <summary>上</summary>
@@ -243,16 +230,12 @@ namespace JalvoRia.VBReport
 
         // 以下は組み合わせで使用する
         Small = 0x0000,
-        /// <summary>
-        /// The size flags occupy 0x10 and 0x20, the length flags 0x40 and 0x80, and the shape the
-        /// low nibble. For example, Triangle | Large | Long is 0x01 | 0x20 | 0x80, which is 0xA1.
-        /// </summary>
+        // The size flags occupy 0x10 and 0x20, the length flags 0x40 and 0x80, and the shape the
+        // low nibble. For example, Triangle | Large | Long is 0x01 | 0x20 | 0x80, which is 0xA1.
         Medium = 0x0010,
         Large = 0x0020,
-        /// <summary>
-        /// Small and Short are 0, so they are the result when no size or length flag is set.
-        /// Testing for them with a bitwise AND always gives 0.
-        /// </summary>
+        // Small and Short are 0, so they are the result when no size or length flag is set.
+        // Testing for them with a bitwise AND always gives 0.
         Short = 0x0000,
         Normal = 0x0040,
         Long = 0x0080,
@@ -302,9 +285,7 @@ namespace JalvoRia.VBReport
     /// </summary>
     public enum ExcelVersion
     {
-        /// <summary>
-        /// Each value equals its year, so a version can be compared or printed as a number.
-        /// </summary>
+        // Each value equals its year, so a version can be compared or printed as a number.
         ver2003 = 2003,
         ver2007 = 2007,
         ver2010 = 2010,
